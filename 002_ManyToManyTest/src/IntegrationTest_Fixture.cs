@@ -7,20 +7,21 @@ namespace ManyToManyTest
     [TestFixture]
     public class IntegrationTest_Fixture
     {
-        /// <summary>
-        /// These tests assert nothing; each passes only if Add throws no exception.
-        /// </summary>
         [Test]
         public void can_add_Entity1()
         {
-            new Entity1Repository().Add(CreateEntity1("MyFirstTest Entity1 one liner"));
+            var entity1 = CreateEntity1("MyFirstTest Entity1 one liner");
+            new Entity1Repository().Add(entity1);
+            Assert.That(Stored<Entity1>(entity1.Id).Detail, Is.EqualTo("MyFirstTest Entity1 one liner"));
         }
 
         [Test]
         public void can_add_Entity2()
         {
             var entity1Repository = new Entity2Repository();
-            entity1Repository.Add(CreateEntity2("MyFirstTest Entity 2"));
+            var entity2 = CreateEntity2("MyFirstTest Entity 2");
+            entity1Repository.Add(entity2);
+            Assert.That(Stored<Entity2>(entity2.Id).Detail, Is.EqualTo("MyFirstTest Entity 2"));
         }
         
         [Test]
@@ -37,6 +38,7 @@ namespace ManyToManyTest
             // it along with the direct link.
             entity1.Entity2s = entity2s;
             entity1Repository.Add(entity1);
+            Assert.That(Stored<Entity1>(entity1.Id, "Entity2s").Entity2s[0].Id, Is.EqualTo(entity2.Id));
         }
 
         [Test]
@@ -60,6 +62,9 @@ namespace ManyToManyTest
             // saving Entity1 also stores the linked Entity2 and the join row.
             entity1.XRefPlus = xRefPluses;
             entity1Repository.Add(entity1);
+            var stored = Stored<XRefPlus>(xRefPlus.Id, "Entity2");
+            Assert.That(stored.Town, Is.EqualTo("My Town1"));
+            Assert.That(stored.Entity2.Detail, Is.EqualTo("Detail 2 1"));
         }
 
         public Entity1 CreateEntity1(string detail)
@@ -74,6 +79,19 @@ namespace ManyToManyTest
             var entity2 = new Entity2();
             entity2.Detail = detail;
             return entity2;
+        }
+
+        private static T Stored<T>(int id, string navigation = null) where T : class
+        {
+            using (var context = new ManyToManyContext())
+            {
+                var entity = context.Find<T>(id);
+                if (navigation != null)
+                {
+                    context.Entry(entity).Navigation(navigation).Load();
+                }
+                return entity;
+            }
         }
     }
 }

@@ -1,0 +1,8 @@
+namespace ManyToMany
+{
+    public class Entity2
+    {
+        public int Id { get; set; }
+        public string Detail { get; set; }
+    }
+}
