@@ -18,9 +18,9 @@ namespace ManyToManyTest
         [Test]
         public void can_add_Entity2()
         {
-            var entity1Repository = new Entity2Repository();
+            var entity2Repository = new Entity2Repository();
             var entity2 = CreateEntity2("MyFirstTest Entity 2");
-            entity1Repository.Add(entity2);
+            entity2Repository.Add(entity2);
             Assert.That(Stored<Entity2>(entity2.Id).Detail, Is.EqualTo("MyFirstTest Entity 2"));
         }
         
